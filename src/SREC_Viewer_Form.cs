@@ -1,5 +1,6 @@
 namespace Bq40z50_SREC_Viewer;
 
+using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
@@ -13,7 +14,7 @@ public class SREC_Viewer_Form : Form
 
     public SREC_Viewer_Form()
     {
-        Text = "Bq40z50 SREC Viewer";
+        Load += SREC_Viewer_Form_Load;
     }
 
     public static string HexString(string text)
@@ -42,4 +43,17 @@ public class SREC_Viewer_Form : Form
 
     // Stand-in: the decoder of the program's hidden strings is not written, so the text comes back as it is.
     public static string Decrypt(string text) => text;
+
+    private void SREC_Viewer_Form_Load(object? sender, EventArgs e)
+    {
+        using (var expiryDate = new Expiry_Date())
+        {
+            expiryDate.ShowDialog();
+        }
+
+        if (!ExpDateOK)
+        {
+            Close();
+        }
+    }
 }
