@@ -167,19 +167,15 @@ public class Expiry_Date : Form
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            var value2 = new EventHandler(SubmitButton_Click);
-            var submitButton = _SubmitButton;
-
-            if (submitButton != null)
+            if (_SubmitButton != null)
             {
-                submitButton.Click -= value2;
+                _SubmitButton.Click -= SubmitButton_Click;
             }
 
             _SubmitButton = value;
-            submitButton = _SubmitButton;
-            if (submitButton != null)
+            if (_SubmitButton != null)
             {
-                submitButton.Click += value2;
+                _SubmitButton.Click += SubmitButton_Click;
             }
         }
     }
@@ -191,19 +187,15 @@ public class Expiry_Date : Form
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            var value2 = new EventHandler(ExitButton_Click);
-            var exitButton = _ExitButton;
-
-            if (exitButton != null)
+            if (_ExitButton != null)
             {
-                exitButton.Click -= value2;
+                _ExitButton.Click -= ExitButton_Click;
             }
 
             _ExitButton = value;
-            exitButton = _ExitButton;
-            if (exitButton != null)
+            if (_ExitButton != null)
             {
-                exitButton.Click += value2;
+                _ExitButton.Click += ExitButton_Click;
             }
         }
     }
@@ -215,19 +207,15 @@ public class Expiry_Date : Form
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            var value2 = new EventHandler(EmailLabel_Click);
-            var myEmailLabel = _MyEmailLabel;
-
-            if (myEmailLabel != null)
+            if (_MyEmailLabel != null)
             {
-                myEmailLabel.Click -= value2;
+                _MyEmailLabel.Click -= EmailLabel_Click;
             }
 
             _MyEmailLabel = value;
-            myEmailLabel = _MyEmailLabel;
-            if (myEmailLabel != null)
+            if (_MyEmailLabel != null)
             {
-                myEmailLabel.Click += value2;
+                _MyEmailLabel.Click += EmailLabel_Click;
             }
         }
     }
